@@ -38,6 +38,7 @@ namespace Pay.UI
             this.设置注册信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置自动发货ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置淘宝ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置产品信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.关于ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.访问官网ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -130,7 +131,8 @@ namespace Pay.UI
             this.menuSet.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.设置注册信息ToolStripMenuItem,
             this.设置自动发货ToolStripMenuItem,
-            this.设置淘宝ToolStripMenuItem});
+            this.设置淘宝ToolStripMenuItem,
+            this.设置产品信息ToolStripMenuItem});
             this.menuSet.Name = "menuSet";
             this.menuSet.Size = new System.Drawing.Size(41, 20);
             this.menuSet.Text = "设置";
@@ -155,6 +157,13 @@ namespace Pay.UI
             this.设置淘宝ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
             this.设置淘宝ToolStripMenuItem.Text = "设置淘宝";
             this.设置淘宝ToolStripMenuItem.Click += new System.EventHandler(this.设置淘宝ToolStripMenuItem_Click);
+            // 
+            // 设置产品信息ToolStripMenuItem
+            // 
+            this.设置产品信息ToolStripMenuItem.Name = "设置产品信息ToolStripMenuItem";
+            this.设置产品信息ToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
+            this.设置产品信息ToolStripMenuItem.Text = "设置产品信息";
+            this.设置产品信息ToolStripMenuItem.Click += new System.EventHandler(this.设置产品信息ToolStripMenuItem_Click);
             // 
             // menuHelp
             // 
@@ -663,6 +672,7 @@ namespace Pay.UI
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.ToolStripMenuItem 设置淘宝ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置产品信息ToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn colXuHao;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLianXiDianHua;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDingDanBianHao;

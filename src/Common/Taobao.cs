@@ -69,7 +69,7 @@ namespace Pay.UI.Common
                 string str = EncryptHelper.DecodeBase64(strBase64);
                 if (str != "包含不正确的BASE64编码")
                 {
-                    string[] arr = str.Split(';');
+                    string[] arr = str.Split(new char[] { ';' }, 2);
                     if (arr.Length == 2)
                     {
                         _userName = arr[0];
