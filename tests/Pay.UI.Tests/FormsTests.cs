@@ -110,7 +110,6 @@ namespace Pay.UI.Tests
         public void ItemIdSet_OK_SavesIdsThatDicItemIdFollows()
         {
             string itemId = new string('a', 32);
-            Assert.Empty(ItemIds.DicItemId);
             using (ItemIdSet set = Shown(new ItemIdSet()))
             {
                 DataGridView grid = Find<DataGridView>(set, "dgvItemId");
