@@ -120,13 +120,13 @@ namespace Pay.UI
                     intPrice = 200;
                 if (order_price > 290 && order_price < 301)
                     intPrice = 300;
-                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("移动") > 0 && intPrice > 45)
+                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("移动") >= 0 && intPrice > 45)
                     proid = "yd0001";
-                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("联通") > 0 && order_price > 45)
+                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("联通") >= 0 && order_price > 45)
                     proid = "lt0001";
-                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("电信") > 0 && order_price > 45)
+                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("电信") >= 0 && order_price > 45)
                     proid = "dx0001";
-                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("通用") > 0 && order_price > 45)
+                if (this.dataGridView1.Rows[i].Cells["colChanPinName"].Value.ToString().IndexOf("通用") >= 0 && order_price > 45)
                     proid = "yd0001";
                 if (order_price == 30)
                     proid = "mf01030";
