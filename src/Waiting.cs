@@ -23,7 +23,7 @@ namespace Pay.UI
         {
             this.lblMessage.Text = message;
             this.Show();
-            this.Refresh();
+            Application.DoEvents();
         }
 
         /// <summary>
