@@ -32,8 +32,6 @@ namespace Pay.UI
             // 
             // LoginSet
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.ClientSize = new System.Drawing.Size(304, 144);
             this.Name = "LoginSet";
             this.Text = "设置发卡密密钥";
             this.ResumeLayout(false);
