@@ -779,8 +779,8 @@ namespace Pay.UI
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = true;
-            this.Hide();
             ShowInTaskbar = false;
+            this.Hide();
             this.notifyIcon1.Visible = true;
         }
 
