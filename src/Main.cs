@@ -1136,6 +1136,7 @@ namespace Pay.UI
         /// </summary>
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.notifyIcon1.Dispose();
             this.Dispose(true);
             System.Windows.Forms.Application.ExitThread();
         }
