@@ -8,6 +8,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
 using System.Windows.Forms;
 using System.Xml;
 namespace Pay.UI
@@ -76,7 +77,7 @@ namespace Pay.UI
         public static bool LogingTaobao(out string loginedContent)
         {
             string url = @"http://login.taobao.com/member/login.jhtml";
-            string inData = "TPL_username=" + Taobao.UserName + "&actionForStable=enable_post_user_action&action=Authenticator&mi_uid=&mcheck=&TPL_redirect_url=http%3A%2F%2Fwww.taobao.com%2F&_oooo_=http%3A%2F%2Fwww.taobao.com%2F&event_submit_do_login=anything&abtest=&pstrong=&from=&yparam=&done=&loginType=4&TPL_password=" + Taobao.Password + "&support=000001&CtrlVersion=1%2C0%2C0%2C7";
+            string inData = "TPL_username=" + HttpUtility.UrlEncode(Taobao.UserName, _encoding) + "&actionForStable=enable_post_user_action&action=Authenticator&mi_uid=&mcheck=&TPL_redirect_url=http%3A%2F%2Fwww.taobao.com%2F&_oooo_=http%3A%2F%2Fwww.taobao.com%2F&event_submit_do_login=anything&abtest=&pstrong=&from=&yparam=&done=&loginType=4&TPL_password=" + HttpUtility.UrlEncode(Taobao.Password, _encoding) + "&support=000001&CtrlVersion=1%2C0%2C0%2C7";
             string outUrl;
             loginedContent = Main.PostData(url, inData.ToString(), _encoding, _cookieContainer, out outUrl);
             if (string.IsNullOrEmpty(outUrl) || outUrl.Contains("login.jhtml"))

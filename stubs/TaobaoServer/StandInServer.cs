@@ -15,6 +15,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Web;
 using System.Xml;
 
 namespace TaobaoServer
@@ -148,7 +149,7 @@ namespace TaobaoServer
             string host = request.Url.Host;
             string path = request.Url.AbsolutePath;
             bool post = request.HttpMethod == "POST";
-            NameValueCollection query = ParseForm(request.Url.Query.TrimStart('?'));
+            NameValueCollection query = ParseForm(request.Url.Query.TrimStart('?'), Encoding.UTF8);
 
             if (path.EndsWith("/charge.ashx"))
             {
@@ -340,11 +341,11 @@ namespace TaobaoServer
         {
             using (StreamReader reader = new StreamReader(request.InputStream, Gb2312))
             {
-                return ParseForm(reader.ReadToEnd());
+                return ParseForm(reader.ReadToEnd(), Gb2312);
             }
         }
 
-        private static NameValueCollection ParseForm(string text)
+        private static NameValueCollection ParseForm(string text, Encoding encoding)
         {
             NameValueCollection form = new NameValueCollection();
             foreach (string pair in text.Split('&'))
@@ -352,7 +353,7 @@ namespace TaobaoServer
                 int eq = pair.IndexOf('=');
                 if (eq > 0)
                 {
-                    form[pair.Substring(0, eq)] = WebUtility.UrlDecode(pair.Substring(eq + 1));
+                    form[pair.Substring(0, eq)] = HttpUtility.UrlDecode(pair.Substring(eq + 1), encoding);
                 }
             }
             return form;

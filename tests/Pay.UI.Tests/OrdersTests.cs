@@ -89,6 +89,13 @@ namespace Pay.UI.Tests
             //同一产品但已成交的订单不标记
             Assert.Equal("TRADE_FINISHED", Cell(10, "colDingDanZhuangTaiCode"));
             Assert.NotEqual(Colors.Backcolor_Process_Pre, this._grid.Rows[10].DefaultCellStyle.BackColor);
+
+            //密码中有 & + % 和中文时也能登录
+            this._server.SellerPassword = "淘宝&tb+12%34";
+            Taobao.Save(this._server.SellerAccount, this._server.SellerPassword);
+            Main.CookieContainer = new CookieContainer();
+            Click("btnGetData");
+            Assert.Equal(18, this._grid.Rows.Count);
         }
 
         [Fact]
