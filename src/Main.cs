@@ -779,6 +779,7 @@ namespace Pay.UI
         /// </summary>
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.WindowsShutDown) return;
             e.Cancel = true;
             ShowInTaskbar = false;
             this.Hide();

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Pay.UI.Common;
 using Xunit;
@@ -59,6 +60,11 @@ namespace Pay.UI.Tests
                 Assert.True(Field<NotifyIcon>(main, "notifyIcon1").Visible);
                 Field<ToolStripMenuItem>(main, "显示主窗体ToolStripMenuItem").PerformClick();
                 Assert.True(main.Visible);
+
+                //Windows关机时不取消关闭
+                FormClosingEventArgs shutDown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                main.GetType().GetMethod("frmMain_FormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, shutDown });
+                Assert.False(shutDown.Cancel);
             }
         }
 
