@@ -949,6 +949,7 @@ namespace Pay.UI
             {
                 lblMessage.Text = "登录淘宝失败,请重试或重新设置淘宝信息.\n[设置][设置淘宝]";
                 log.Debug(ex.Message);
+                return;
             }
 
             //多页获取订单列表
