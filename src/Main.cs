@@ -181,7 +181,7 @@ namespace Pay.UI
                         MatchCollection mcInput = regInput.Matches(loginedContent);
                         foreach (Match I in mcInput)
                         {
-                            formInputParams.Append(I.Groups["name"].Value + "=" + I.Groups["value"].Value.Replace("\r\n", "") + "&");
+                            formInputParams.Append(I.Groups["name"].Value + "=" + HttpUtility.UrlEncode(I.Groups["value"].Value.Replace("\r\n", ""), _encoding) + "&");
                         }
 
                         if (formInputParams.ToString().Trim().Length <= 0)
