@@ -149,7 +149,7 @@ namespace TaobaoServer
             string host = request.Url.Host;
             string path = request.Url.AbsolutePath;
             bool post = request.HttpMethod == "POST";
-            NameValueCollection query = ParseForm(request.Url.Query.TrimStart('?'), Encoding.UTF8);
+            NameValueCollection query = HttpUtility.ParseQueryString(request.Url.Query.TrimStart('?'), Encoding.UTF8);
 
             if (path.EndsWith("/charge.ashx"))
             {
@@ -341,22 +341,8 @@ namespace TaobaoServer
         {
             using (StreamReader reader = new StreamReader(request.InputStream, Gb2312))
             {
-                return ParseForm(reader.ReadToEnd(), Gb2312);
+                return HttpUtility.ParseQueryString(reader.ReadToEnd(), Gb2312);
             }
-        }
-
-        private static NameValueCollection ParseForm(string text, Encoding encoding)
-        {
-            NameValueCollection form = new NameValueCollection();
-            foreach (string pair in text.Split('&'))
-            {
-                int eq = pair.IndexOf('=');
-                if (eq > 0)
-                {
-                    form[pair.Substring(0, eq)] = HttpUtility.UrlDecode(pair.Substring(eq + 1), encoding);
-                }
-            }
-            return form;
         }
 
         private static string Md5(string source)
