@@ -47,11 +47,11 @@ namespace CommonUtilities
             {
                 //获取ThreadPool
                 int maxThreads;
-                int maxWorkerThreads;
                 int completionPortThreads;
-                ThreadPool.GetMaxThreads(out maxThreads, out maxWorkerThreads);
-                ThreadPool.GetAvailableThreads(out completionPortThreads, out maxWorkerThreads);
-                int activeThreads = maxThreads - completionPortThreads;
+                int availableThreads;
+                ThreadPool.GetMaxThreads(out maxThreads, out completionPortThreads);
+                ThreadPool.GetAvailableThreads(out availableThreads, out completionPortThreads);
+                int activeThreads = maxThreads - availableThreads;
 
                 return activeThreads;
             }
@@ -65,11 +65,11 @@ namespace CommonUtilities
             get
             {
                 //获取ThreadPool
-                int maxExistingTheads;
-                int maxExistingTheadsAsync;
-                ThreadPool.GetAvailableThreads(out maxExistingTheads, out maxExistingTheadsAsync);
+                int availableThreads;
+                int availableCompletionPortThreads;
+                ThreadPool.GetAvailableThreads(out availableThreads, out availableCompletionPortThreads);
 
-                return maxExistingTheads;
+                return availableThreads;
             }
         }
 
