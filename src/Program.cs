@@ -14,8 +14,8 @@ namespace Pay.UI
 
             //判断程序是否重复运行 发卡密
             System.Threading.Mutex mutex = new System.Threading.Mutex(false, "Pay.UI.FENVANO.20090301");
-            bool mutexCh  = !mutex.WaitOne(0, false);
-            if (mutexCh  == true)
+            bool isRunning = !mutex.WaitOne(0, false);
+            if (isRunning == true)
             {
                 MessageBox.Show("程序已启动!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -80,15 +80,15 @@ namespace Pay.UI.Common
                 fs.Close();
 
                 string result = Encoding.UTF8.GetString(bytes);
-                string[] loginfos = result.Split(';');
-                if (loginfos.Length >= 2)
+                string[] settings = result.Split(';');
+                if (settings.Length >= 2)
                 {
-                    FixedtimeFaHuoEnabled = Convert.ToBoolean(loginfos[0]);
-                    FixedtimeFaHuoJianGe = Convert.ToInt32(loginfos[1]);
+                    FixedtimeFaHuoEnabled = Convert.ToBoolean(settings[0]);
+                    FixedtimeFaHuoJianGe = Convert.ToInt32(settings[1]);
                 }
-                if (loginfos.Length >= 3)
+                if (settings.Length >= 3)
                 {
-                    Pages = Convert.ToInt32(loginfos[2]);
+                    Pages = Convert.ToInt32(settings[2]);
                 }
             }
         }
