@@ -179,9 +179,9 @@ namespace Pay.UI
                         patternForm = @"<input[^>]*?\btype=[""']?hidden[""'][^>]*?\bname=['""]?(?<name>[^""]*)['""]?\b[^>]*?value=['""]?(?<value>[^""]*)['""]?\b[^>]*?>";
                         Regex regInput = new Regex(patternForm, RegexOptions.IgnoreCase);
                         MatchCollection mcInput = regInput.Matches(loginedContent);
-                        foreach (Match I in mcInput)
+                        foreach (Match matchInput in mcInput)
                         {
-                            formInputParams.Append(I.Groups["name"].Value + "=" + HttpUtility.UrlEncode(I.Groups["value"].Value.Replace("\r\n", ""), _encoding) + "&");
+                            formInputParams.Append(matchInput.Groups["name"].Value + "=" + HttpUtility.UrlEncode(matchInput.Groups["value"].Value.Replace("\r\n", ""), _encoding) + "&");
                         }
 
                         if (formInputParams.ToString().Trim().Length <= 0)
@@ -530,21 +530,21 @@ namespace Pay.UI
             }
 
             pattern = @"item_id=(?<value>.{32})&";
-            Regex regITEM_ID = new Regex(pattern, RegexOptions.IgnoreCase);
-            mcs = regITEM_ID.Matches(strContent);
+            Regex regItemId = new Regex(pattern, RegexOptions.IgnoreCase);
+            mcs = regItemId.Matches(strContent);
             i = startPage * pagePerCount;
 
-            List<string> item_ID = new List<string>();
+            List<string> itemIds = new List<string>();
             foreach (Match m in mcs)
             {
-                item_ID.Add(m.Groups["value"].Value);
+                itemIds.Add(m.Groups["value"].Value);
             }
             if (mcs.Count > 0)
             {
-                for (int k = 0; k < item_ID.Count; k = k + 2)
+                for (int k = 0; k < itemIds.Count; k = k + 2)
                 {
-                    this.dataGridView1.Rows[i].Cells["colChanPinID"].Value = item_ID[k];
-                    if (Pay.UI.Common.ItemIds.DicItemId.ContainsKey(item_ID[k]) &&
+                    this.dataGridView1.Rows[i].Cells["colChanPinID"].Value = itemIds[k];
+                    if (Pay.UI.Common.ItemIds.DicItemId.ContainsKey(itemIds[k]) &&
                         this.dataGridView1.Rows[i].Cells["colDingDanZhuangTaiCode"].Value.ToString() == "WAIT_SELLER_SEND_GOODS")
                     {
                         this.dataGridView1.Rows[i].DefaultCellStyle.BackColor = Pay.UI.Common.Colors.Backcolor_Process_Pre;
@@ -590,8 +590,8 @@ namespace Pay.UI
                 }
 
                 string pattern = @"号码:(?<value>[0-9]{1,})";
-                Regex regIDNumber = new Regex(pattern);
-                mcs = regIDNumber.Matches(loginedContent);
+                Regex regLianXiDianHua = new Regex(pattern);
+                mcs = regLianXiDianHua.Matches(loginedContent);
                 foreach (Match m in mcs)
                 {
                     this.dataGridView1.Rows[i].Cells["colLianXiDianHua"].Value = m.Groups["value"].Value;
@@ -655,9 +655,9 @@ namespace Pay.UI
         /// </summary>
         private void 设置产品信息ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ItemIdSet f2 = new ItemIdSet();
-            f2.ShowDialog(this);
-            f2.Close();
+            ItemIdSet itemIdSet = new ItemIdSet();
+            itemIdSet.ShowDialog(this);
+            itemIdSet.Close();
         }
 
         /// <summary>
@@ -886,9 +886,9 @@ namespace Pay.UI
         /// </summary>
         private void 设置发货ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FaHuoSet f2 = new FaHuoSet();
-            f2.ShowDialog();
-            f2.Close();
+            FaHuoSet faHuoSet = new FaHuoSet();
+            faHuoSet.ShowDialog();
+            faHuoSet.Close();
         }
 
         /// <summary>
@@ -954,11 +954,11 @@ namespace Pay.UI
 
             //多页获取订单列表
             //根据页码计算需要获取的界面
-            string patternV1 = @"return changePage[^>]*>(?<value>[1-9]{1}[0-9]?)</a>";
-            Regex regV1 = new Regex(patternV1);
-            MatchCollection mcsV1 = regV1.Matches(loginedContent);
+            string patternPageNum = @"return changePage[^>]*>(?<value>[1-9]{1}[0-9]?)</a>";
+            Regex regPageNum = new Regex(patternPageNum);
+            MatchCollection mcsPageNum = regPageNum.Matches(loginedContent);
             List<int> arrPageNums = new List<int>();
-            foreach (Match m in mcsV1)
+            foreach (Match m in mcsPageNum)
             {
                 arrPageNums.Add(Convert.ToInt32(m.Groups["value"].Value));
             }
@@ -1097,13 +1097,13 @@ namespace Pay.UI
         /// </summary>
         private void 设置淘宝ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TaobaoSet t = new TaobaoSet();
-            if (t.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            TaobaoSet taobaoSet = new TaobaoSet();
+            if (taobaoSet.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 //重置cookie容器
                 _cookieContainer = new CookieContainer();
             }
-            t.Close();
+            taobaoSet.Close();
         }
 
         /// <summary>
