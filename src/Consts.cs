@@ -29,7 +29,7 @@ namespace Pay.UI
         /// </summary>
         public const string FILE_FaHuoQueRen = "FILE_FaHuoQueRen_";
         /// <summary>
-        /// FILE_FaHuoJieGuo_pi  pi:页码
+        /// FILE_FaHuoQueRenJieGuo_pi  pi:页码
         /// </summary>
         public const string FILE_FaHuoQueRenJieGuo = "FILE_FaHuoQueRenJieGuo_";
         public const string FILE_LoginInfo = "FILE_LoginInfo";

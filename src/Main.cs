@@ -79,7 +79,7 @@ namespace Pay.UI
             string url = @"http://login.taobao.com/member/login.jhtml";
             string inData = "TPL_username=" + HttpUtility.UrlEncode(Taobao.UserName, _encoding) + "&actionForStable=enable_post_user_action&action=Authenticator&mi_uid=&mcheck=&TPL_redirect_url=http%3A%2F%2Fwww.taobao.com%2F&_oooo_=http%3A%2F%2Fwww.taobao.com%2F&event_submit_do_login=anything&abtest=&pstrong=&from=&yparam=&done=&loginType=4&TPL_password=" + HttpUtility.UrlEncode(Taobao.Password, _encoding) + "&support=000001&CtrlVersion=1%2C0%2C0%2C7";
             string outUrl;
-            loginedContent = Main.PostData(url, inData.ToString(), _encoding, _cookieContainer, out outUrl);
+            loginedContent = Main.PostData(url, inData, _encoding, _cookieContainer, out outUrl);
             if (string.IsNullOrEmpty(outUrl) || outUrl.Contains("login.jhtml"))
             {
                 log.Debug("登录Taobao失败");
@@ -143,7 +143,7 @@ namespace Pay.UI
                     string loginedContent = GetData(strFaHuoUrl, _encoding, _cookieContainer, out url);
 
 
-                    string filenamePath = _pathName + "FILE_FaHuoQueRen_" + this.dataGridView1.Rows[i].Cells["colDingDanBianHao"].Value;
+                    string filenamePath = _pathName + Consts.FILE_FaHuoQueRen + this.dataGridView1.Rows[i].Cells["colDingDanBianHao"].Value;
                     //2.连接发卡密拿密
                     //发卡平台(发卡密)调用结果,成功时为:"0000";错误时为:描述错误的字符串
                     string fakaResult = Main.SendToTorvetixRequest(proid, tbOrderID, intPrice, mobileNum);
@@ -730,8 +730,7 @@ namespace Pay.UI
             httpToMyRequest.playerusername = mobileNum;
             httpToMyRequest.key = LoginInfo.LoginKeyCode;
             string strUrl = @"http://api.torvetix.com/charge.ashx?";
-            string returnStr = GetPostUrlString(strUrl, httpToMyRequest.ToSendString());
-            return returnStr;
+            return GetPostUrlString(strUrl, httpToMyRequest.ToSendString());
         }
 
         /// <summary>
@@ -854,8 +853,7 @@ namespace Pay.UI
         private void btnAutoAll_Click(object sender, EventArgs e)
         {
             var btn = sender as Button;
-            string myName = btn.Text;
-            if (myName == "开启定时自动发货")
+            if (btn.Text == "开启定时自动发货")
             {
                 this.grpShouDongFaHuo.Enabled = false;
                 btn.Text = "暂停定时自动发货";
