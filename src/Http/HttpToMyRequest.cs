@@ -44,7 +44,7 @@ namespace Pay.UI.Http
         /// </summary>
         public string key { get; set; }
 
-        private string ToSourceString()
+        private string ToSign()
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("merchantid=" + merchantid);
@@ -69,7 +69,7 @@ namespace Pay.UI.Http
             sb.Append("&buynumber=" + buynumber);
             sb.Append("&tranid=" + tranid);
             sb.Append("&notifyurl=taobao");
-            sb.Append("&sign=" + ToSourceString());
+            sb.Append("&sign=" + ToSign());
             return sb.ToString();
         }
     }
